@@ -1148,12 +1148,12 @@ namespace Selneza.Asp.Pages.Account
                 if (this.oCombo.SelectedIndex == 1)
                 {
                     // In monthly mode the report range is widened to whole months: day 01 is
-                    // appended to the start, and the last day of the end month is appended to the
-                    // end. That last day is taken from year and month in the first six characters.
-                    // For example, year 2024 month 02 gets day 29.
+                    // appended to the year and month (the first six characters) of the start, and
+                    // the last day of the end month to those of the end. For example, year 2024
+                    // month 02 gets day 29.
                     int iLastDay = DateTime.DaysInMonth(int.Parse(strToDt.Substring(0, 4)), int.Parse(strToDt.Substring(4, 2)));
-                    strFrDt = strFrDt + "01";
-                    strToDt = strToDt + iLastDay.ToString();
+                    strFrDt = strFrDt.Substring(0, 6) + "01";
+                    strToDt = strToDt.Substring(0, 6) + iLastDay.ToString();
                 }
 
                 if (tabControlExt1.SelectedIndex == 0 ||tabControlExt1.SelectedIndex == 1)
