@@ -93,6 +93,32 @@ namespace Selneza.BCL.Windows.Controls
         public void EndInit() { }
     }
 
+    /// <summary>목록에서 고르는 대화상자: the chosen indices, or null when it closes without OK.</summary>
+    public static class ListDialog
+    {
+        public static int[] Choose(IWin32Window owner, string title, string okText, object[] items, SelectionMode mode)
+        {
+            using (Form dialog = new Form())
+            {
+                ListBox list = new ListBox();
+                list.Dock = DockStyle.Fill;
+                list.SelectionMode = mode;
+                list.Items.AddRange(items);
+                if (mode == SelectionMode.One && items.Length > 0)
+                    list.SelectedIndex = 0;
+                Button ok = new Button();
+                ok.Text = okText;
+                ok.Dock = DockStyle.Bottom;
+                ok.DialogResult = DialogResult.OK;
+                dialog.Text = title;
+                dialog.Controls.Add(list);
+                dialog.Controls.Add(ok);
+                dialog.AcceptButton = ok;
+                return dialog.ShowDialog(owner) == DialogResult.OK ? list.SelectedIndices.Cast<int>().ToArray() : null;
+            }
+        }
+    }
+
     /// <summary>
     /// 날짜 입력. Text is the date as yyyyMMdd, the digits of what the box shows under its mask.
     /// </summary>
@@ -341,23 +367,10 @@ namespace Selneza.Asp.Windows.BpControls
         private void OpenCodeHelp()
         {
             this.rows = MainFrame.Query("SELECT DIV_CD AS CODE, DIV_NM AS NAME FROM ACC_UNIT WHERE CO_CD = @p0 ORDER BY DIV_CD", IGlobal.InfoCompany.CompanyCode);
-            using (Form dialog = new Form())
-            {
-                ListBox list = new ListBox();
-                list.Dock = DockStyle.Fill;
-                list.SelectionMode = this.AllowMultiSelect ? SelectionMode.MultiSimple : SelectionMode.One;
-                list.Items.AddRange(this.rows.Select().Select(r => r["CODE"] + " " + r["NAME"]).ToArray());
-                Button ok = new Button();
-                ok.Text = "확인";
-                ok.Dock = DockStyle.Bottom;
-                ok.DialogResult = DialogResult.OK;
-                dialog.Text = this.LabelText;
-                dialog.Controls.Add(list);
-                dialog.Controls.Add(ok);
-                dialog.AcceptButton = ok;
-                if (dialog.ShowDialog(this) == DialogResult.OK)
-                    this.SetSelection(list.SelectedIndices.Cast<int>().Select(i => this.rows.Rows[i]).ToArray());
-            }
+            int[] chosen = ListDialog.Choose(this, this.LabelText, "확인", this.rows.Select().Select(r => r["CODE"] + " " + r["NAME"]).ToArray(),
+                this.AllowMultiSelect ? SelectionMode.MultiSimple : SelectionMode.One);
+            if (chosen != null)
+                this.SetSelection(chosen.Select(i => this.rows.Rows[i]).ToArray());
         }
 
         protected override void OnLayout(LayoutEventArgs e)

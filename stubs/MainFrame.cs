@@ -30,9 +30,9 @@ namespace Selneza.Asp.Windows.Forms
         {
             IGlobal.IMFrame = this;
             this.Page = page;
-            this.SelectButton = new ToolStripButton("조회", null, (s, e) => page.ToolBarSelect());
-            this.PrintButton = new ToolStripButton("인쇄", null, (s, e) => page.ToolBarPrint());
-            this.CloseButton = new ToolStripButton("닫기", null, (s, e) => { if (page.OnToolBarClose()) this.Close(); });
+            this.SelectButton = this.ToolBarButton("조회", page.ToolBarSelect);
+            this.PrintButton = this.ToolBarButton("인쇄", page.ToolBarPrint);
+            this.CloseButton = this.ToolBarButton("닫기", () => { if (page.OnToolBarClose()) this.Close(); });
             ToolStrip toolBar = new ToolStrip();
             toolBar.Items.AddRange(new ToolStripItem[] { this.SelectButton, this.PrintButton, this.CloseButton });
             StatusStrip statusBar = new StatusStrip();
@@ -43,6 +43,16 @@ namespace Selneza.Asp.Windows.Forms
             this.Controls.Add(statusBar);
             this.Text = "ACC0030 자금계획대비실적현황";
             this.Size = new Size(1080, 720);
+        }
+
+        /// <summary>Each command starts with an empty status bar, so it shows that command's message.</summary>
+        private ToolStripButton ToolBarButton(string text, Action command)
+        {
+            return new ToolStripButton(text, null, (s, e) =>
+            {
+                this.ShowMsg("");
+                command();
+            });
         }
 
         /// <summary>툴바 버튼 사용 여부: 이 프레임에는 인쇄만 있습니다.</summary>

@@ -10,6 +10,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Selneza.Asp.Windows.Base;
+using Selneza.BCL.Windows.Controls;
 
 namespace Selneza.Asp.Windows.Print
 {
@@ -111,23 +112,8 @@ namespace Selneza.Asp.Windows.Print
         public void ShowPrintDialog()
         {
             this.RaiseDialog(PrintDialogActionEnum.PDH_OPENDIALOG);
-            int selected = -1;
-            using (Form dialog = new Form())
-            {
-                ListBox list = new ListBox();
-                list.Dock = DockStyle.Fill;
-                list.Items.AddRange(this.contents.Select(c => c[0]).ToArray());
-                list.SelectedIndex = 0;
-                Button ok = new Button();
-                ok.Text = "인쇄";
-                ok.Dock = DockStyle.Bottom;
-                ok.DialogResult = DialogResult.OK;
-                dialog.Controls.Add(list);
-                dialog.Controls.Add(ok);
-                dialog.AcceptButton = ok;
-                if (dialog.ShowDialog() == DialogResult.OK)
-                    selected = list.SelectedIndex;
-            }
+            int[] chosen = ListDialog.Choose(IGlobal.IMFrame, "인쇄", "인쇄", this.contents.Select(c => c[0]).ToArray(), SelectionMode.One);
+            int selected = chosen != null && chosen.Length > 0 ? chosen[0] : -1;
             this.RaiseDialog(PrintDialogActionEnum.PDH_CLOSEDIALOG);
             if (selected < 0)
                 return;
