@@ -193,24 +193,28 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
             this.Invalidate();
         }
 
-        /// <summary>그리드 행과 열의 값: fixed rows, then data rows, then footers.</summary>
-        private object CellValue(int row, int col, out string footerKey)
+        /// <summary>합계 행의 키 (footer/name), or null for a fixed or data row.</summary>
+        private string FooterKey(int row, int col)
         {
-            footerKey = null;
+            int footer = row - this.Rows.Fixed - this.RowCount;
+            return footer < 0 ? null : footer + "/" + this.names[col];
+        }
+
+        /// <summary>그리드 행과 열의 값: fixed rows, then data rows, then footers.</summary>
+        private object CellValue(int row, int col)
+        {
             if (row < this.Rows.Fixed)
                 return this.fixedCells[row, col];
-            row -= this.Rows.Fixed;
-            if (row < this.RowCount)
-                return this.table.Columns.Contains(this.names[col] ?? "") ? this.table.Rows[row][this.names[col]] : null;
-            footerKey = (row - this.RowCount) + "/" + this.names[col];
+            string footerKey = this.FooterKey(row, col);
+            if (footerKey == null)
+                return this.table.Columns.Contains(this.names[col] ?? "") ? this.table.Rows[row - this.Rows.Fixed][this.names[col]] : null;
             object value;
             return this.footerValues.TryGetValue(footerKey, out value) ? value : null;
         }
 
         protected override void OnCellValueNeeded(DataGridViewCellValueEventArgs e)
         {
-            string footerKey;
-            e.Value = this.CellValue(e.RowIndex + 1, e.ColumnIndex + this.fixedCols, out footerKey);
+            e.Value = this.CellValue(e.RowIndex + 1, e.ColumnIndex + this.fixedCols);
             base.OnCellValueNeeded(e);
         }
 
@@ -219,10 +223,9 @@ namespace Selneza.Asp.Windows.OneControls.FlexGrids
         {
             if (e.ColumnIndex >= 0)
             {
-                string footerKey;
                 int col = e.ColumnIndex + this.fixedCols;
+                string footerKey = this.FooterKey(e.RowIndex + 1, col);
                 HorizontalAlignment align;
-                this.CellValue(e.RowIndex + 1, col, out footerKey);
                 if (footerKey != null && this.footerAligns.TryGetValue(footerKey, out align))
                     e.CellStyle.Alignment = align == HorizontalAlignment.Right ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
                 else if (!string.IsNullOrEmpty(this.formats[col]))
