@@ -973,8 +973,8 @@ namespace Selneza.Asp.Pages.Account
                 flexm.SetFooterRowCount(2);
                 m_dtStartCol = 1;
                 // The print helper gets this range as the first and last data column of the period
-                // block. It must match the loop bound below.
-                m_dtEndCol = iDateCols - 1;
+                // block, kept per tab like the print buffer. It must match the loop bound below.
+                m_dtEndCol[tabControlExt1.SelectedIndex] = iDateCols - 1;
                 for (int i = 0; i < iDateCols - 1; i++)
                 {
                     if (this.oCombo.SelectedIndex == 0)
@@ -994,8 +994,9 @@ namespace Selneza.Asp.Pages.Account
                     flexm.SetFooter(0, dt.Columns[i + 1].ColumnName.ToString(), CalcuEnums.SUM, System.Windows.Forms.HorizontalAlignment.Right);
                     flexm.SetFooter(1, dt.Columns[i + 1].ColumnName.ToString(), CalcuEnums.SUM, System.Windows.Forms.HorizontalAlignment.Right);
                     // Row 1 is the fixed opening-balance row, taken from the first data row before
-                    // that row is removed further down.
-                    flexm[1, i + 2] = IGlobal.InfoConfig.SFormat.FormattedSys06(dt.Rows[0][i + 1].ToString());
+                    // that row is removed further down. A result without rows leaves it blank.
+                    if (dt.Rows.Count > 0)
+                        flexm[1, i + 2] = IGlobal.InfoConfig.SFormat.FormattedSys06(dt.Rows[0][i + 1].ToString());
                 }
                 flexm.SetEnd(EndStyle.Repeat);
                 if (this.oCombo.SelectedIndex == 0)
@@ -1088,13 +1089,13 @@ namespace Selneza.Asp.Pages.Account
 
         #region 인쇄
         /// <summary>
-        /// The print buffer is kept per tab, indexed by tab number 0 to 2. It is filled in
-        /// SelectList or SetGrid.
+        /// The print buffer and the last period column are kept per tab, indexed by tab number
+        /// 0 to 2. They are filled in SelectList or SetGrid.
         /// </summary>
         public I_PrintHelper m_prnHelper = new I_PrintHelper();
         private DataTable[] m_printBuf= new DataTable[3];
         private int m_dtStartCol=0;
-        private int m_dtEndCol = 0;
+        private int[] m_dtEndCol = new int[3];
         
         private void PrintProc()
         {
@@ -1188,11 +1189,11 @@ namespace Selneza.Asp.Pages.Account
                     // ten-day layout, uses ten.
                     if (args.curSel==0)
                     {
-                        m_prnHelper.SetPageIndex("", dt, null, new string[] { "@1", "@2", "@3", "@4", "@5", "@6" }, new string[] { "@CASH_NM" }, new string[] { "@1", "@2", "@3", "@4", "@5", "@6" }, m_dtStartCol, m_dtEndCol);
+                        m_prnHelper.SetPageIndex("", dt, null, new string[] { "@1", "@2", "@3", "@4", "@5", "@6" }, new string[] { "@CASH_NM" }, new string[] { "@1", "@2", "@3", "@4", "@5", "@6" }, m_dtStartCol, m_dtEndCol[tabControlExt1.SelectedIndex]);
                     }
                     else
                     {
-                        m_prnHelper.SetPageIndex("", dt, null, new string[] { "@1", "@2", "@3", "@4", "@5", "@6", "@7", "@8", "@9", "@10" }, new string[] { "@CASH_NM" }, new string[] { "@1", "@2", "@3", "@4", "@5", "@6", "@7", "@8", "@9", "@10" }, m_dtStartCol, m_dtEndCol);
+                        m_prnHelper.SetPageIndex("", dt, null, new string[] { "@1", "@2", "@3", "@4", "@5", "@6", "@7", "@8", "@9", "@10" }, new string[] { "@CASH_NM" }, new string[] { "@1", "@2", "@3", "@4", "@5", "@6", "@7", "@8", "@9", "@10" }, m_dtStartCol, m_dtEndCol[tabControlExt1.SelectedIndex]);
 
                     }
                 }

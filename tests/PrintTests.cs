@@ -41,6 +41,20 @@ namespace ACC0030.Tests
         }
 
         [Fact]
+        public void EachTabPrintsTheDaysOfItsOwnQuery()
+        {
+            using (TestPage page = new TestPage())
+            {
+                page.Query(0, "20260301", "20260308");
+                page.Query(1, "20260301", "20260303");
+                page.Get<TabControl>("tabControlExt1").SelectedIndex = 0;
+                string[] report = Print(page, 0);
+                Assert.Equal(new[] { "-- 1 --", "-- 2 --" }, report.Where(l => l.StartsWith("-- ")));
+                Assert.Contains("CASH_NM\t03월07일\t03월08일", report);
+            }
+        }
+
+        [Fact]
         public void MonthlyReportRunsFromFirstToLastDayOfTheMonths()
         {
             using (TestPage page = new TestPage())
