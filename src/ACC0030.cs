@@ -877,10 +877,10 @@ namespace Selneza.Asp.Pages.Account
                         // returned.
                         if (dt3.Rows.Count >= 3)
                         {
-                            // Grid column i maps to data column iRow, one step to the left (grid 2
+                            // Grid column i maps to data column iDataCol, one step to the left (grid 2
                             // → data 1, grid 3 → data 2), because the data's first column holds
                             // the item name.
-                            int iRow = 1;
+                            int iDataCol = 1;
                             for (int i = 2; i < this._flex_tab3.Cols.Count; i++)
                             {
                                 // The opening row is filled for every amount column but not the
@@ -888,15 +888,15 @@ namespace Selneza.Asp.Pages.Account
                                 // columns, the remark included.
                                 if (i < this._flex_tab3.Cols.Count - 1)
                                 {
-                                    _flex_tab3[1, i] = IGlobal.InfoConfig.SFormat.FormattedSys06(dt3.Rows[0][iRow].ToString());
+                                    _flex_tab3[1, i] = IGlobal.InfoConfig.SFormat.FormattedSys06(dt3.Rows[0][iDataCol].ToString());
                                 }
-                                string tFooter = dt3.Rows[dt3.Rows.Count - 2][iRow].ToString();
+                                string tFooter = dt3.Rows[dt3.Rows.Count - 2][iDataCol].ToString();
                                 tFooter = IGlobal.InfoConfig.SFormat.FormattedSys06(tFooter);
-                                string tFooter1 = dt3.Rows[dt3.Rows.Count - 1][iRow].ToString();
+                                string tFooter1 = dt3.Rows[dt3.Rows.Count - 1][iDataCol].ToString();
                                 tFooter1 = IGlobal.InfoConfig.SFormat.FormattedSys06(tFooter1);
-                                this._flex_tab3.SetFooterValue(0, dt3.Columns[iRow].ColumnName, tFooter);
-                                this._flex_tab3.SetFooterValue(1, dt3.Columns[iRow].ColumnName, tFooter1);
-                                iRow++;
+                                this._flex_tab3.SetFooterValue(0, dt3.Columns[iDataCol].ColumnName, tFooter);
+                                this._flex_tab3.SetFooterValue(1, dt3.Columns[iDataCol].ColumnName, tFooter1);
+                                iDataCol++;
                             }
                             // Remove the first row before the last two. Both later removals index
                             // from the current count, so after the first removal, Count - 1 still
