@@ -552,9 +552,8 @@ namespace Selneza.Asp.Pages.Account
 
 		private void InitGrid1()
 		{
-			string[] colHeads; 
 			this._flex_tab1.SetStart(2, 2, 3, 1, false);
-			colHeads = new string[]{LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1000, "자금과목"),""};
+			string[] colHeads = new string[]{LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1000, "자금과목"),""};
 			this._flex_tab1.SetColHeadName(colHeads);
             _flex_tab1[1, 1] = LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1001, "1.전일말현금자금");
 			this._flex_tab1.SetColStyle(1, CL("CASH_NM"), 140, false);
@@ -577,9 +576,8 @@ namespace Selneza.Asp.Pages.Account
 
 		private void InitGrid2()
 		{
-			string[] colHeads; 
 			this._flex_tab2.SetStart(2, 2, 3, 1, false);
-			colHeads = new string[]{LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1000, "자금과목"),""};
+			string[] colHeads = new string[]{LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1000, "자금과목"),""};
 			this._flex_tab2.SetColHeadName(colHeads);
             _flex_tab2[1, 1] = LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1001, "1.전일말현금자금");
 			this._flex_tab2.SetColStyle(1, CL("CASH_NM"), 140, false);
@@ -603,8 +601,7 @@ namespace Selneza.Asp.Pages.Account
             // The comparison grid has a fixed layout: item name, plan, actual, difference and
             // remark. SelectList binds its result against these column names.
             this._flex_tab3.SetStart(2, 2, 6, 1, false);
-            string[] colHeads;
-            colHeads = new string[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1000, "자금과목"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1004, "계획"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1005, "실적"),LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1006, "차이"),LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1007, "비고") };
+            string[] colHeads = new string[] { LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1000, "자금과목"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1004, "계획"), LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1005, "실적"),LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1006, "차이"),LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1007, "비고") };
             this._flex_tab3.SetColHeadName(colHeads);
 
             _flex_tab3[1, 1] = LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1001, "1.전일말현금자금");
@@ -824,8 +821,7 @@ namespace Selneza.Asp.Pages.Account
 
             try
             {
-                object[] Args;
-                Args = new object[]{IGlobal.GlobalConfig.CApplication.Language,IGlobal.InfoCompany.CompanyCode, 
+                object[] Args = new object[]{IGlobal.GlobalConfig.CApplication.Language,IGlobal.InfoCompany.CompanyCode, 
 											    this.oSdiv_Code.GetSelectedValueString(),
 												this.oDate.AControl.Text == "" ? null : this.oDate.AControl.Text,
                                      this.oDate.BControl.Text == "" ? null : this.oDate.BControl.Text,
@@ -982,17 +978,17 @@ namespace Selneza.Asp.Pages.Account
                         // In daily mode a period column name is read as month then day, two digits
                         // each. For example, "0315" becomes month 03, day 15. A name shorter than
                         // four characters throws, and the catch below reports it.
-                        flexm[0, i + 2] = dt.Columns[i + 1].ColumnName.ToString().Substring(0, 2) + LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1009, "월") + dt.Columns[i + 1].ColumnName.ToString().Substring(2, 2) + LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1010, "일");
+                        flexm[0, i + 2] = dt.Columns[i + 1].ColumnName.Substring(0, 2) + LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1009, "월") + dt.Columns[i + 1].ColumnName.Substring(2, 2) + LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1010, "일");
                     }
                     else
                     {
                         // In monthly mode a period column name is read as four-digit year then
                         // two-digit month. For example, "202403" becomes year 2024, month 03.
-                        flexm[0, i + 2] = dt.Columns[i + 1].ColumnName.ToString().Substring(0, 4) + LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1011, "년") + dt.Columns[i + 1].ColumnName.ToString().Substring(4, 2) + LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1009, "월");
+                        flexm[0, i + 2] = dt.Columns[i + 1].ColumnName.Substring(0, 4) + LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1011, "년") + dt.Columns[i + 1].ColumnName.Substring(4, 2) + LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1009, "월");
                     }
-                    flexm.SetColStyle(i + 2, dt.Columns[i + 1].ColumnName.ToString(), 110, false, sMask, 17.4, false);
-                    flexm.SetFooter(0, dt.Columns[i + 1].ColumnName.ToString(), CalcuEnums.SUM, System.Windows.Forms.HorizontalAlignment.Right);
-                    flexm.SetFooter(1, dt.Columns[i + 1].ColumnName.ToString(), CalcuEnums.SUM, System.Windows.Forms.HorizontalAlignment.Right);
+                    flexm.SetColStyle(i + 2, dt.Columns[i + 1].ColumnName, 110, false, sMask, 17.4, false);
+                    flexm.SetFooter(0, dt.Columns[i + 1].ColumnName, CalcuEnums.SUM, System.Windows.Forms.HorizontalAlignment.Right);
+                    flexm.SetFooter(1, dt.Columns[i + 1].ColumnName, CalcuEnums.SUM, System.Windows.Forms.HorizontalAlignment.Right);
                     // Row 1 is the fixed opening-balance row, taken from the first data row before
                     // that row is removed further down. A result without rows leaves it blank.
                     if (dt.Rows.Count > 0)
@@ -1132,11 +1128,10 @@ namespace Selneza.Asp.Pages.Account
             if (args.Action == PrintActionEnum.Init)
             {
                 //인쇄전.
-                DataTable dt = null; 
                 // Printing uses the buffered copy from the last query on the selected tab, not the
                 // grid contents. A tab that was never queried gives null here, but OnToolBarPrint
                 // only starts printing when that tab's grid has rows.
-                dt = m_printBuf[tabControlExt1.SelectedIndex];
+                DataTable dt = m_printBuf[tabControlExt1.SelectedIndex];
                 if( tabControlExt1.SelectedIndex ==0 || tabControlExt1.SelectedIndex ==1)
                 {
                     m_prnHelper.SetStringData("@@TITLE", tabControlExt1.SelectedIndex == 0 ? LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1019, "자금계획대비실적현황-[계획]") : LangUtil.GetLangString(IGlobal.GlobalConfig.CApplication.Language, "ACC0030", 1020, "자금계획대비실적현황-[실적]"));
@@ -1183,8 +1178,7 @@ namespace Selneza.Asp.Pages.Account
                         {
                             m_prnHelper.SetPageIndexTitle(flexm[0, iCol].ToString());
                         }
-                    DataTable dt = null;
-                    dt = m_printBuf[tabControlExt1.SelectedIndex];
+                    DataTable dt = m_printBuf[tabControlExt1.SelectedIndex];
                     // Report selection 0 uses six period slots per page. The other report, the
                     // ten-day layout, uses ten.
                     if (args.curSel==0)
